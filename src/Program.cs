@@ -13,7 +13,7 @@ namespace daldania
             Configuration.LoadApplicationSettings();
             Configuration.LoadShortcutSettings();
 
-            ApplicationController applicationController = new NavigationWorkflow();
+            INavigationWorkflow applicationController = new NavigationWorkflow();
             ApplicationController.Register(applicationController);
 
             ApplicationController.NavigateTo("login");

@@ -42,7 +42,7 @@ namespace daldania.Helpers
         #endregion
         static Configuration()
         {
-            configPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase), "daldania.exe.config");
+            configPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "daldania.exe.config");
         }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace daldania.Helpers
             XmlNode setting = docs.CreateElement("appSettings");
             XmlNode shortcut = docs.CreateElement("shortcutSettings");
 
-            string folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             for(int i=0;i<=setttingList.Count-1;i++)
             {
                 XmlNode add = docs.CreateElement("add");

@@ -13,7 +13,7 @@ namespace daldania.Helpers
         {
             // The log file lives next to the executable. The path is fixed once, on first use of
             // the class.
-            fullPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase), "log.txt");
+            fullPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "log.txt");
         }
 
         public static void Write(string message)

@@ -284,7 +284,7 @@ namespace daldania.Models
             });
             if (obj != null)
             {
-                view.Notify(global::daldania.Properties.Resources.TEXT_PhotoSaved, Notifications.SUCCESS_F);
+                view.Notify(global::daldania.Properties.Resources.TEXT_PhotoSaved, Const.NOTIFY_SUCCESS);
                 return true;
             }
             return false;

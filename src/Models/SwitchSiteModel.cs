@@ -60,7 +60,7 @@ namespace daldania.Models
                     {
                         // SOAP faults are not retried: the service answered, so the detail text is
                         // shown as is.
-                        view.Notify(Configuration.IFSSoapError(ex.Detail.InnerXml), Notifications.ERROR);
+                        view.Notify(Configuration.IFSSoapError(ex.Detail.InnerXml), Const.NOTIFY_ERROR);
                         done = true;
                     }
                     catch (WebException)
@@ -72,7 +72,7 @@ namespace daldania.Models
                         }
                         else
                         {
-                            view.Notify(Configuration.GetStringResource("ERROR_Connection"), Notifications.ERROR);
+                            view.Notify(Configuration.GetStringResource("ERROR_Connection"), Const.NOTIFY_ERROR);
                             done = true;
                         }
                     }
@@ -89,14 +89,14 @@ namespace daldania.Models
                             // message is not overwritten.
                             if (view.Notification == null)
                             {
-                                view.Notify(ex2.Message, Notifications.ERROR);
+                                view.Notify(ex2.Message, Const.NOTIFY_ERROR);
                             }
                             done = true;
                         }
                     }
                     catch (Exception ex3)
                     {
-                        view.Notify(ex3.Message, Notifications.ERROR);
+                        view.Notify(ex3.Message, Const.NOTIFY_ERROR);
                         done = true;
                     }
                 }

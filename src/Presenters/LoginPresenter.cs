@@ -90,14 +90,14 @@ namespace daldania.Presenters
             this.server = GetApplicationServer(server);
             
             //handle storage of server setting in NVFile
-            Configuration.Save(server, Configuration.ConfigurationSources.NVFile);
+            Configuration.Save(server, Const.SETTINGS_SERVER);
 
             //save the username and password in PIM Contacts
             SortedList<string, string> settings = new SortedList<string, string>();
             // SortedList.Add throws on a duplicate key, so each key is added only once.
             settings.Add("username", username);
             settings.Add("password", password);
-            Configuration.Save(settings, Configuration.ConfigurationSources.Contact);
+            Configuration.Save(settings, Const.SETTINGS_CREDENTIALS);
         }
    
         /// <summary>

@@ -5,6 +5,7 @@ using daldania.Models;
 using daldania.Helpers;
 using System.Windows.Forms;
 using daldania.WebService;
+using Message = daldania.Helpers.Message;
 
 namespace daldania.Presenters
 {

@@ -235,6 +235,14 @@ namespace daldania.Views
         }
 
         /// <summary>
+        /// Shows an error notification.
+        /// </summary>
+        public void Notify(string notification)
+        {
+            Notify(notification, Const.NOTIFY_ERROR);
+        }
+
+        /// <summary>
         /// Reset notification
         /// </summary>
         public void NotifyReset()

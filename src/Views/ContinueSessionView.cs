@@ -139,7 +139,7 @@ namespace daldania.Views
                 // Only one notification is shown; later errors are dropped while one is displayed.
                 if (this.Notification == null)
                 {
-                    this.Notify(e.Message, ToolTipMarqueeIcon.Error);
+                    this.Notify(e.Message, Const.NOTIFY_ERROR);
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace daldania.Views
             {
                 if (this.Notification == null)
                 {
-                    this.Notify(e.Message, ToolTipMarqueeIcon.Error);
+                    this.Notify(e.Message, Const.NOTIFY_ERROR);
                 }
             }
         }
@@ -235,7 +235,7 @@ namespace daldania.Views
             {
                 if (this.Notification == null)
                 {
-                    this.Notify("ContinueSessionView.ValidateIndex; " + e.Message, ToolTipMarqueeIcon.Error);
+                    this.Notify("ContinueSessionView.ValidateIndex; " + e.Message, Const.NOTIFY_ERROR);
                 }
             }
         }
@@ -384,7 +384,7 @@ namespace daldania.Views
             {
                 if (this.Notification == null)
                 {
-                    this.Notify(ex.Message, ToolTipMarqueeIcon.Error);
+                    this.Notify(ex.Message, Const.NOTIFY_ERROR);
                 }
             }
         }

@@ -84,7 +84,7 @@ namespace daldania.Views
                 if (Notification == null)
                 {
                     // Notify the user
-                    Notify(e.Message, Notification.Result.Error);
+                    Notify(e.Message, Const.NOTIFY_ERROR);
                 }
             }
         }
