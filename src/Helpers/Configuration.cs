@@ -305,6 +305,13 @@ namespace daldania.Helpers
             docs.AppendChild(decl);
             docs.AppendChild(config);
 
+            // The framework reads this file as the program's own configuration too, and refuses a
+            // section it does not know, so shortcutSettings is declared as one to ignore.
+            XmlElement section = docs.CreateElement("section");
+            section.SetAttribute("name", "shortcutSettings");
+            section.SetAttribute("type", "System.Configuration.IgnoreSection, System.Configuration");
+            config.AppendChild(docs.CreateElement("configSections")).AppendChild(section);
+
             config.AppendChild(setting);
             config.AppendChild(shortcut);
 
