@@ -114,6 +114,8 @@ namespace daldania.Presenters
             //if the login was a success continue else do nothing
             if (success)
             {
+                SaveSettings(username, password, server);
+
                 //clear ViewData
                 view.Clear();
 

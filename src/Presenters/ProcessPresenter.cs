@@ -98,9 +98,9 @@ namespace daldania.Presenters
             if (DataItem.Type == Const.SIGNATURE)
             {
                 Response saved = model.Save(sessionId, string.Empty, response.ObjId, response.ObjVersion, value as byte[]);
+                Render(saved);
                 if (saved != null) view.Notify(Configuration.GetStringResource("TEXT_SignatureSaved"), Const.NOTIFY_SUCCESS);
                 else view.Notify(Configuration.GetStringResource("TEXT_SignatureNotSaved"), Const.NOTIFY_ERROR);
-                Render(saved);
                 return;
             }
 

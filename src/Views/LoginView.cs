@@ -30,6 +30,8 @@ namespace daldania.Views
             Menu = new MainMenu();
             Menu.MenuItems.Add("Login", delegate { Login(); });
             Menu.MenuItems.Add("Exit", delegate { Application.Exit(); });
+            Height = Screen.PrimaryScreen.WorkingArea.Height;
+            Width = Screen.PrimaryScreen.WorkingArea.Width;
             Load += delegate
             {
                 presenter = new LoginPresenter(this, new LoginModel(this));

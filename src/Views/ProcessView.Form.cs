@@ -52,6 +52,8 @@ namespace daldania.Views
                 new MenuItem("Main menu", delegate { presenter.Menu(); }),
                 new MenuItem("Logout", delegate { presenter.Logout(); }) });
             Menu = new MainMenu(new MenuItem[] { menuItemSave, menuItemMenu });
+            Height = Screen.PrimaryScreen.WorkingArea.Height;
+            Width = Screen.PrimaryScreen.WorkingArea.Width;
 
             // The session starts once the view is shown, so that a failed start can navigate on.
             Load += delegate
@@ -120,7 +122,6 @@ namespace daldania.Views
         /// </summary>
         public override void HandleShortcuts(int action)
         {
-            if (presenter == null) return;
             object value = signature.Visible ? (object)signature.ToBytes() : tbValue.Text;
             if (action == Const.ACTION_SAVE && !menuItemSave.Enabled) return;
             presenter.PerformAction(action, value);

@@ -83,6 +83,7 @@ namespace DataCaptureServer
             XElement user = Authenticate(context.Request.Headers["Authorization"]);
             if (user == null)
             {
+                context.Request.InputStream.CopyTo(System.IO.Stream.Null);
                 context.Response.StatusCode = 401;
                 context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"DataCaptureManagement\"");
                 context.Response.Close();

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using daldania.Helpers;
@@ -193,6 +195,34 @@ namespace daldania.Tests
             presenter.InitializeView();
             Assert.Equal("Quantity", presenter.DataItem.Key);
             Assert.Equal("RECEIVE", presenter.ProcessName == "Receive goods" ? "RECEIVE" : presenter.ProcessName);
+        }
+
+        [Fact]
+        public void PhotoAndSignatureAreStoredOnTheirLinesAndABrokenImageShowsTheError()
+        {
+            ProcessView view = new ProcessView();
+            ProcessPresenter presenter = Start("RECEIVE", 2, view);
+            foreach (string value in new[] { "o-3", "P-300", "2" }) presenter.PerformAction(Const.ACTION_SAVE, value);
+            byte[] photo = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.xml"));
+            ProcessModel model = new ProcessModel(view);
+            Assert.True(model.SaveBlob(presenter.SessionId, 4, photo));
+            Assert.Equal(Configuration.GetStringResource("TEXT_PhotoSaved"), view.Notification.Text);
+
+            new ContinueSessionPresenter(new ContinueSessionView(), null).StartSession(presenter.SessionId.ToString());
+            presenter = new ProcessPresenter(view, model);
+            presenter.InitializeView();
+            Assert.Equal(Const.SIGNATURE, presenter.DataItem.Type);
+            presenter.PerformAction(Const.ACTION_SAVE, null);
+            Assert.Equal(Configuration.GetStringResource("TEXT_SignatureNotSaved"), view.Notification.Text);
+            presenter.PerformAction(Const.ACTION_SAVE, new byte[] { 1, 2, 3 });
+            Assert.Equal(Configuration.GetStringResource("TEXT_SignatureSaved"), view.Notification.Text);
+
+            List<SortedList<string, string>> grid = model.Grid(presenter.SessionId);
+            Assert.Equal(new[] { Const.BLOB_IMAGE, Const.SIGNATURE }, grid.Skip(3).Select(r => r["dataItemType"]));
+            Assert.Equal(photo, model.GetBlob(grid[3]["dataItemSessionId"], "4", grid[3]["dataItemValue"]));
+            view.NotifyReset();
+            presenter.ShowBlob(grid[4]["dataItemSessionId"] + ";5;" + grid[4]["dataItemValue"]);
+            Assert.Equal(Configuration.GetStringResource("ERROR_LoadBlob"), view.Notification.Text);
         }
 
         [Fact]
