@@ -7,6 +7,5 @@ namespace daldania.Statuses
     {
         public const string NUMBER = "NUMBER";
         public const string DATE = "DATE";
-        public const string PHOTO = "PHOTO";
     }
 }
