@@ -194,7 +194,8 @@ namespace daldania.Tests
             ProcessPresenter presenter = new ProcessPresenter(resumed, new ProcessModel(resumed));
             presenter.InitializeView();
             Assert.Equal("Quantity", presenter.DataItem.Key);
-            Assert.Equal("RECEIVE", presenter.ProcessName == "Receive goods" ? "RECEIVE" : presenter.ProcessName);
+            Assert.Equal("Receive goods", presenter.ProcessName);
+            Assert.Equal(2, new ProcessModel(resumed).Grid(presenter.SessionId).Count);
         }
 
         [Fact]
