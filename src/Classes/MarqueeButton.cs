@@ -32,7 +32,8 @@ namespace daldania.Classes
 
         private void InitializeComponent()
         {
-            this.timer = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.timer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // timer
@@ -54,6 +55,8 @@ namespace daldania.Classes
             set
             {
                 text = value;
+                txt = null;
+                this.Invalidate();
             }
         }
 
@@ -91,22 +94,23 @@ namespace daldania.Classes
             if (_focused)
             {
                 backColor = Color.FromArgb(200, 175, 203);
-                g.FillRectangle(new SolidBrush(backColor), ClientRectangle);
+                using (SolidBrush brush = new SolidBrush(backColor)) g.FillRectangle(brush, ClientRectangle);
             }
             else if (_isSelected)
             {
                 backColor = Color.FromArgb(163, 116, 166);
-                g.FillRectangle(new SolidBrush(backColor), ClientRectangle);
+                using (SolidBrush brush = new SolidBrush(backColor)) g.FillRectangle(brush, ClientRectangle);
             }
             else
             {
                 backColor = Color.FromArgb(131, 67, 136);
-                g.FillRectangle(new SolidBrush(backColor), ClientRectangle);
+                using (SolidBrush brush = new SolidBrush(backColor)) g.FillRectangle(brush, ClientRectangle);
             }
 
 
-            // Caption is always drawn in the highlight text color, whatever ForeColor was set to.
-            this.ForeColor = SystemColors.HighlightText;
+            // Caption is drawn in the highlight text color, or grayed while disabled, whatever
+            // ForeColor was set to.
+            this.ForeColor = _disabled ? SystemColors.GrayText : SystemColors.HighlightText;
 
             if (ButtonIcon != null)
             {
@@ -114,7 +118,7 @@ namespace daldania.Classes
                 iconWidth = this.ButtonIcon.Width;
             }
 
-            g.DrawRectangle(new Pen(Color.White, 1), 0, 0, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1);
+            using (Pen pen = new Pen(Color.White, 1)) g.DrawRectangle(pen, 0, 0, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1);
 
             SizeF h = g.MeasureString(this.Text, this.Font);
 
@@ -140,7 +144,7 @@ namespace daldania.Classes
                     this.timer.Enabled = true;
                     this.timer.Interval = 400;
 
-                    g.DrawString(txt, this.Font, new SolidBrush(this.ForeColor), iconWidth + (distance * 2), yStart);
+                    using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(txt, this.Font, brush, iconWidth + (distance * 2), yStart);
                     // Throws once txt is consumed to an empty string without passing through
                     // length 50 or being rebuilt.
                     txt = txt.Substring(1);
@@ -151,8 +155,11 @@ namespace daldania.Classes
                 this.timer.Interval = 150;
                 // Two copies are drawn one text width plus 10 pixels apart so the scrolling text
                 // wraps without a gap.
-                g.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), this.currentPos, yStart);
-                g.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), (clientrect1.Width + this.currentPos + 10), yStart);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                {
+                    g.DrawString(this.Text, this.Font, brush, this.currentPos, yStart);
+                    g.DrawString(this.Text, this.Font, brush, (clientrect1.Width + this.currentPos + 10), yStart);
+                }
 
                 this.currentPos--;
 
@@ -168,7 +175,7 @@ namespace daldania.Classes
             {
                 // text fits: no scrolling
                 this.timer.Enabled = false;
-                g.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), clientrect1);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(this.Text, this.Font, brush, clientrect1);
             }
         }
 

@@ -21,7 +21,9 @@ namespace Daldania.Classes
             }
             set
             {
-                this.text = this.CreateGraphics().MeasureString(value, this.Font).Width > this.Width ? value + new string(' ', 5) : value;
+                using (Graphics g = this.CreateGraphics())
+                    this.text = g.MeasureString(value, this.Font).Width > this.Width ? value + new string(' ', 5) : value;
+                this.Invalidate();
             }
         }
 
@@ -53,8 +55,11 @@ namespace Daldania.Classes
             if (stringSize > this.Width)
             {
                 this.timer.Enabled = true;
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), this.currentPos, 0);
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), stringSize + this.currentPos, 0);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                {
+                    e.Graphics.DrawString(this.Text, this.Font, brush, this.currentPos, 0);
+                    e.Graphics.DrawString(this.Text, this.Font, brush, stringSize + this.currentPos, 0);
+                }
                 this.currentPos--;
                 if (this.currentPos < 0 && Math.Abs(this.currentPos) >= stringSize)
                 {
@@ -64,7 +69,7 @@ namespace Daldania.Classes
             else
             {
                 this.timer.Enabled = false;
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), 0, 0);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor)) e.Graphics.DrawString(this.Text, this.Font, brush, 0, 0);
             }
         }
 

@@ -117,7 +117,6 @@ namespace daldania.Views
                 // A width of -2 sizes each column to fit its content and header.
                 this.lvParkedSessions.Columns[0].Width = -2;
                 this.lvParkedSessions.Columns[1].Width = -2;
-                this.lvParkedSessions.EndUpdate();
 
                 if (this.lvParkedSessions.Items.Count > 0)
                 {
@@ -141,6 +140,10 @@ namespace daldania.Views
                 {
                     this.Notify(e.Message, Const.NOTIFY_ERROR);
                 }
+            }
+            finally
+            {
+                this.lvParkedSessions.EndUpdate();
             }
         }
 

@@ -114,7 +114,6 @@ namespace daldania.Views
                     // Adjust column width
                     lvLovResults.Columns[0].Width = -2; // -2 indicates to auto-size the column to the width of the largest text in column
                     lvLovResults.Columns[1].Width = -2; // -2 indicates to auto-size the column to the width of the largest text in column
-                    lvLovResults.EndUpdate();
 
                     // The first row is focused and selected so Enter or Save picks it at once.
                     // Save is disabled when the search finds nothing.
@@ -134,6 +133,10 @@ namespace daldania.Views
             catch (Exception ex)
             {
                 if (Notification == null) Notify(ex.Message);
+            }
+            finally
+            {
+                lvLovResults.EndUpdate();
             }
         }
 

@@ -186,7 +186,8 @@ namespace daldania.Views
         {
             try
             {
-                if (sites != null)
+                // Clearing the list leaves no selection (index -1), which names no site.
+                if (sites != null && lbSites.SelectedIndex >= 0)
                 {
                     string value = string.Empty;
                     // TryGetValue leaves value null when the entry has no "site" key, so Site then
