@@ -37,10 +37,15 @@ namespace daldania
                 throw new InvalidOperationException();
             }
 
-            // The wait cursor is not reset if the workflow throws.
             Cursor.Current = Cursors.WaitCursor;
-            instance.NavigateTo(view, navigationArgument);
-            Cursor.Current = Cursors.Default;
+            try
+            {
+                instance.NavigateTo(view, navigationArgument);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
         }
 
         public static void NavigateTo(

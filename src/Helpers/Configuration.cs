@@ -84,7 +84,7 @@ namespace daldania.Helpers
                 }
                 catch (System.Web.Services.Protocols.SoapException ex)
                 {
-                    MessageBox.Show(IFSSoapError(ex.Detail.InnerXml));
+                    MessageBox.Show(IFSSoapError(ex.Detail?.InnerXml));
                 }
             }
             else
@@ -228,7 +228,8 @@ namespace daldania.Helpers
             XmlDocument doc = new XmlDocument();
             // No resolver is set, so external references in the fault detail are not fetched.
             doc.XmlResolver = null;
-            doc.LoadXml(xml);
+            // A fault without a detail element (null) gets the generic message below.
+            doc.LoadXml(xml ?? "<detail/>");
 
             XmlNamespaceManager namespaceManager = new XmlNamespaceManager(doc.NameTable);
             namespaceManager.AddNamespace("ifserr", "urn:ifsworld-com:schemas:error");

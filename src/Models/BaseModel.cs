@@ -37,7 +37,7 @@ namespace daldania.Models
             }
             catch (SoapException ex)
             {
-                view.Notify(Configuration.IFSSoapError(ex.Detail.InnerXml), Const.NOTIFY_ERROR);
+                view.Notify(Configuration.IFSSoapError(ex.Detail?.InnerXml), Const.NOTIFY_ERROR);
             }
             catch (Exception ex)
             {

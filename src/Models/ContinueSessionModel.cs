@@ -80,7 +80,7 @@ namespace daldania.Models
                             {
                                 // A SOAP fault is a server answer, so retrying would give the same
                                 // error; the fault detail is shown instead.
-                                view.Notify(Configuration.IFSSoapError(ex.Detail.InnerXml), Const.NOTIFY_ERROR);
+                                view.Notify(Configuration.IFSSoapError(ex.Detail?.InnerXml), Const.NOTIFY_ERROR);
                                 done = true;
                             }
                             catch (SocketException ex)

@@ -23,13 +23,13 @@ namespace daldania.Models
 
         /// <summary>
         /// Resumes an existing session: it must be activated before its current data item is
-        /// requested.
+        /// requested, and returns null when it can't be.
         /// </summary>
         public Response Load(int sessionId)
         {
             return (Response)ConsumeWebService(delegate
             {
-                ActivateSession(sessionId);
+                if (!ActivateSession(sessionId)) return null;
                 DATACAPTUREMANAGEMENT_GETDATAITEM_REQUEST request = new DATACAPTUREMANAGEMENT_GETDATAITEM_REQUEST();
                 new DATACAPTUREMANAGEMENT_GETDATAITEM_RESPONSE();
                 request.SESSIONID = sessionId;
@@ -50,9 +50,9 @@ namespace daldania.Models
             {
                 DATACAPTUREMANAGEMENT_GETDATAITEM_REQUEST request = new DATACAPTUREMANAGEMENT_GETDATAITEM_REQUEST();
                 new DATACAPTUREMANAGEMENT_GETDATAITEM_RESPONSE();
-                // StartSession returns 0 when the session could not be created, and that 0 is sent
-                // as the session id.
+                // StartSession returns 0 when the session could not be created, and its error stays.
                 request.SESSIONID = StartSession(configId, processId, site);
+                if (request.SESSIONID == 0) return null;
                 request.SESSIONIDSpecified = true;
                 DATACAPTUREMANAGEMENT_GETDATAITEM_RESPONSE response = WebAccessProvider.Instance.Service.get_data_item(request);
                 Message message = new Message();
@@ -254,15 +254,15 @@ namespace daldania.Models
         /// <summary>
         /// Must run before get_data_item for a resumed session, see Load.
         /// </summary>
-        private void ActivateSession(int sessionId)
+        private bool ActivateSession(int sessionId)
         {
-            ConsumeWebService(delegate
+            return ConsumeWebService(delegate
             {
                 DATACAPTUREMANAGEMENT_ACTIVATESESSION_REQUEST request = new DATACAPTUREMANAGEMENT_ACTIVATESESSION_REQUEST();
                 request.SESSIONID = sessionId;
                 request.SESSIONIDSpecified = true;
                 return WebAccessProvider.Instance.Service.activate_session(request);
-            });
+            }) != null;
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace daldania.Models
                     {
                         // SOAP faults are not retried: the service answered, so the detail text is
                         // shown as is.
-                        view.Notify(Configuration.IFSSoapError(ex.Detail.InnerXml), Const.NOTIFY_ERROR);
+                        view.Notify(Configuration.IFSSoapError(ex.Detail?.InnerXml), Const.NOTIFY_ERROR);
                         done = true;
                     }
                     catch (WebException)

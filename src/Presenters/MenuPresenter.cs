@@ -105,6 +105,7 @@ namespace daldania.Presenters
                 menuId = null;
                 Update();
             }
+            switchSite.Dispose();
         }
 
         public void Settings()

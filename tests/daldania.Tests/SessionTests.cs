@@ -232,7 +232,7 @@ namespace daldania.Tests
             ProcessView view = new ProcessView();
             Start("NOPE", 9, view);
             Assert.Equal("menu", service.Navigation.Views.Last());
-            Assert.Equal("Session 0 does not exist.", ApplicationController.Argument["error"]);
+            Assert.Equal("Process NOPE is not available on site S01.", ApplicationController.Argument["error"]);
         }
 
         [Fact]
