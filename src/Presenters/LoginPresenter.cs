@@ -109,7 +109,7 @@ namespace daldania.Presenters
         public void Login(string username, string password, string server)
         {
             //validate login against FND server
-            bool success = this.model.Login(username, password, server, 0);
+            bool success = this.model.Login(username, password, server, Const.LOGIN_WEB);
 
             //if the login was a success continue else do nothing
             if (success)

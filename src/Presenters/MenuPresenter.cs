@@ -53,7 +53,7 @@ namespace daldania.Presenters
                     // colon, IndexOf returns -1 and the whole text is kept.
                     error_ = error_.Substring(error_.IndexOf(':') + 1);
 
-                    view.Notify(error_,0);
+                    view.Notify(error_, Const.NOTIFY_ERROR);
                     // Removed once shown, so the message does not come back on the next
                     // initialization.
                     ApplicationController.Argument.Remove("error");

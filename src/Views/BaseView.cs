@@ -183,9 +183,9 @@ namespace daldania.Views
             {
                 Notification = new Notify.Notification(Notification.Text, Notification.Type);
 
-                // Type 1 goes to the info bar. Every other type, including 0, goes to the error
-                // bar.
-                if (Notification.Type == 1)
+                // An info notification goes to the info bar. Every other type, errors included,
+                // goes to the error bar.
+                if (Notification.Type == Const.NOTIFY_INFO)
                 {
                     ucNotifyInfo.Load(Notification, playSound);
                     // Height is read only after Load, so the bar fits the text that was just
@@ -216,7 +216,7 @@ namespace daldania.Views
             // Replaces any current notification and always plays its sound.
             Notification = new Notify.Notification(notification, type);
 
-            if (Notification.Type == 1)
+            if (Notification.Type == Const.NOTIFY_INFO)
             {
                 ucNotifyInfo.Load(Notification, true);
                 ucNotifyInfo.Height = ucNotifyInfo.GetHeight();
@@ -275,10 +275,10 @@ namespace daldania.Views
         #region Form events
 
         /// <summary>
-        /// Maps keys to HandleShortcuts actions: 0 save, 1 undo, 2 next, 3 lov, 4 menu. Each
-        /// setting holds a character code as a decimal string, so "27" matches key code 27. A null
-        /// or empty setting turns that shortcut off. Checks run in this order, so when two settings
-        /// share a code, the earlier action wins.
+        /// Maps keys to the HandleShortcuts actions save, undo, next (exit loop), lov and menu.
+        /// Each setting holds a character code as a decimal string, so "27" matches key code 27. A
+        /// null or empty setting turns that shortcut off. Checks run in this order, so when two
+        /// settings share a code, the earlier action wins.
         /// </summary>
         private void BaseView_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -295,27 +295,27 @@ namespace daldania.Views
             {
                 // Marked handled so the key does not also reach the focused control.
                 e.Handled = true;
-                HandleShortcuts(0);
+                HandleShortcuts(Const.ACTION_SAVE);
             }
             else if (!string.IsNullOrEmpty(undo) && key == Convert.ToInt32(undo))
             {
                 e.Handled = true;
-                HandleShortcuts(1);
+                HandleShortcuts(Const.ACTION_UNDO);
             }
             else if (!string.IsNullOrEmpty(next) && key == Convert.ToInt32(next))
             {
                 e.Handled = true;
-                HandleShortcuts(2);
+                HandleShortcuts(Const.ACTION_EXIT_LOOP);
             }
             else if (!string.IsNullOrEmpty(lov) && key == Convert.ToInt32(lov))
             {
                 e.Handled = true;
-                HandleShortcuts(3);
+                HandleShortcuts(Const.ACTION_LOV);
             }
             else if (!string.IsNullOrEmpty(menu) && key == Convert.ToInt32(menu))
             {
                 e.Handled = true;
-                HandleShortcuts(4);
+                HandleShortcuts(Const.ACTION_MENU);
             }
         }
         #endregion

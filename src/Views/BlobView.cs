@@ -123,7 +123,7 @@ namespace daldania.Views
             {
                 // An existing notification is kept rather than overwritten by the error.
                 if (this.Notification == null)
-                    Notify(ex.Message, 0);
+                    Notify(ex.Message, Const.NOTIFY_ERROR);
             }
         }
 

@@ -251,8 +251,8 @@ namespace daldania.Views
         {
             switch (action)
             {
-                // Shortcut 1 acts like the Back menu item.
-                case 1:
+                // The undo shortcut acts like the Back menu item.
+                case Const.ACTION_UNDO:
                     this.Cancel();
                     break;
             }

@@ -75,7 +75,7 @@ namespace daldania.Views
         /// </summary>
         public override void HandleShortcuts(int action)
         {
-            if (action == 0) Login();
+            if (action == Const.ACTION_SAVE) Login();
         }
     }
 }

@@ -207,7 +207,7 @@ namespace daldania.Views
         {
             switch (action)
             {
-                case 0:
+                case Const.ACTION_SAVE:
                     // The save shortcut is ignored while the search box or search button has
                     // focus.
                     if (!tbSearch.Focused && !btnSearch.Focused)
@@ -215,7 +215,7 @@ namespace daldania.Views
                         Save();
                     }
                     break;
-                case 1:
+                case Const.ACTION_UNDO:
                     // Unlike Back, this closes without setting DialogResult explicitly.
                     Close();
                     break;
@@ -257,7 +257,7 @@ namespace daldania.Views
         {
             // KeyPreview lets the form see Enter first. In the search box it runs the search, on
             // the search button it does nothing, and elsewhere it saves the selection.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 

@@ -76,7 +76,7 @@ namespace daldania.Views
                 }
                 // Close runs only after Save returns, so a failed save leaves the form open with
                 // the user's input.
-                presenter.Save(shortcuts, 1);
+                presenter.Save(shortcuts, Const.SETTINGS_SHORTCUTS);
                 presenter.Close();
             }
             catch (Exception e)
@@ -94,13 +94,13 @@ namespace daldania.Views
         /// <param name="action">The action linked to the shortcut</param>
         public override void HandleShortcuts(int action)
         {
-            // Action 0 saves and 1 closes; any other value is ignored.
+            // The save action saves and the undo action closes; any other value is ignored.
             switch (action)
             {
                 // Save
-                case 0: Save(); break;
+                case Const.ACTION_SAVE: Save(); break;
                 // Close
-                case 1: presenter.Close(); break;
+                case Const.ACTION_UNDO: presenter.Close(); break;
             }
         }
 

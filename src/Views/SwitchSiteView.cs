@@ -119,13 +119,13 @@ namespace daldania.Views
         /// <param name="action"></param>
         public override void HandleShortcuts(int action)
         {
-            // Shortcut 0 saves and 1 cancels; any other action is ignored.
+            // The save shortcut saves and the undo shortcut cancels; any other action is ignored.
             switch (action)
             {
-                case 0:
+                case Const.ACTION_SAVE:
                     Save();
                     break;
-                case 1:
+                case Const.ACTION_UNDO:
                     Cancel();
                     break;
             }
@@ -210,9 +210,9 @@ namespace daldania.Views
         /// <param name="e"></param>
         private void lbSites_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter (char 13) saves like the Save soft key and is marked handled so the ListBox
+            // Enter saves like the Save soft key and is marked handled so the ListBox
             // does not act on it too.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 Save();
