@@ -13,12 +13,12 @@ namespace daldania
             Configuration.LoadApplicationSettings();
             Configuration.LoadShortcutSettings();
 
-            INavigationWorkflow applicationController = new NavigationWorkflow();
-            ApplicationController.Register(applicationController);
+            NavigationWorkflow workflow = new NavigationWorkflow();
+            ApplicationController.Register(workflow);
 
             ApplicationController.NavigateTo("login");
             // Runs the view that NavigateTo("login") made current.
-            Application.Run(((NavigationWorkflow)applicationController).currentView);
+            Application.Run(workflow.currentView);
         }
     }
 }

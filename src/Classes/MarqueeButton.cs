@@ -120,17 +120,17 @@ namespace daldania.Classes
 
             using (Pen pen = new Pen(Color.White, 1)) g.DrawRectangle(pen, 0, 0, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1);
 
-            SizeF h = g.MeasureString(this.Text, this.Font);
+            SizeF textSize = g.MeasureString(this.Text, this.Font);
 
             Rectangle clientRect = new Rectangle(ClientRectangle.X, this.ClientRectangle.Y, ClientRectangle.Width - distance * 2, this.ClientRectangle.Height);
             // Centres the text in the space right of the icon; for text wider than that space
-            // xStart goes below the icon edge and is clamped in clientrect1.
-            int xStart = (iconWidth + (clientRect.Width - iconWidth - (int)h.Width) / 2);
-            int yStart = ((clientRect.Height - (int)h.Height) / 2);
+            // xStart goes below the icon edge and is clamped in textRect.
+            int xStart = (iconWidth + (clientRect.Width - iconWidth - (int)textSize.Width) / 2);
+            int yStart = ((clientRect.Height - (int)textSize.Height) / 2);
 
-            Rectangle clientrect1 = new Rectangle((xStart < distance + iconWidth ? distance + iconWidth : xStart), yStart, (int)h.Width, clientRect.Height);
+            Rectangle textRect = new Rectangle((xStart < distance + iconWidth ? distance + iconWidth : xStart), yStart, (int)textSize.Width, clientRect.Height);
 
-            if (h.Width > (clientRect.Width - (distance + iconWidth)))
+            if (textSize.Width > (clientRect.Width - (distance + iconWidth)))
             {
                 if (ButtonIcon != null)
                 {
@@ -158,16 +158,16 @@ namespace daldania.Classes
                 using (SolidBrush brush = new SolidBrush(this.ForeColor))
                 {
                     g.DrawString(this.Text, this.Font, brush, this.currentPos, yStart);
-                    g.DrawString(this.Text, this.Font, brush, (clientrect1.Width + this.currentPos + 10), yStart);
+                    g.DrawString(this.Text, this.Font, brush, (textRect.Width + this.currentPos + 10), yStart);
                 }
 
                 this.currentPos--;
 
                 // After scrolling a full text width the position wraps back, keeping currentPos
                 // within one width of 0.
-                if (this.currentPos < 0 && Math.Abs(this.currentPos) >= clientrect1.Width)
+                if (this.currentPos < 0 && Math.Abs(this.currentPos) >= textRect.Width)
                 {
-                    this.currentPos = (Convert.ToInt32(clientrect1.Width) + this.currentPos);
+                    this.currentPos = (Convert.ToInt32(textRect.Width) + this.currentPos);
                     return;
                 }
             }
@@ -175,7 +175,7 @@ namespace daldania.Classes
             {
                 // text fits: no scrolling
                 this.timer.Enabled = false;
-                using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(this.Text, this.Font, brush, clientrect1);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(this.Text, this.Font, brush, textRect);
             }
         }
 

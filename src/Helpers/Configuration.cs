@@ -254,10 +254,10 @@ namespace daldania.Helpers
             XmlDocument docs = new XmlDocument();
             XmlDeclaration decl = docs.CreateXmlDeclaration("1.0", null, null);
 
-            List<String> setttingList=new List<String>();
-            setttingList.Add("username");
-            setttingList.Add("password");
-            setttingList.Add("server");
+            List<String> settingList=new List<String>();
+            settingList.Add("username");
+            settingList.Add("password");
+            settingList.Add("server");
 
             List<String> shortcutList = new List<String>();
             shortcutList.Add("save");
@@ -274,11 +274,11 @@ namespace daldania.Helpers
             XmlNode shortcut = docs.CreateElement("shortcutSettings");
 
             string folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            for(int i=0;i<=setttingList.Count-1;i++)
+            for(int i=0;i<=settingList.Count-1;i++)
             {
                 XmlNode add = docs.CreateElement("add");
                 XmlAttribute key = docs.CreateAttribute("key");
-                    key.Value = setttingList[i];
+                    key.Value = settingList[i];
 
                 XmlAttribute value = docs.CreateAttribute("value");
 

@@ -76,7 +76,7 @@ namespace daldania.Models
                             done = true;
                         }
                     }
-                    catch (SocketException ex2)
+                    catch (SocketException ex)
                     {
                         if (firstAttempt)
                         {
@@ -89,14 +89,14 @@ namespace daldania.Models
                             // message is not overwritten.
                             if (view.Notification == null)
                             {
-                                view.Notify(ex2.Message, Const.NOTIFY_ERROR);
+                                view.Notify(ex.Message, Const.NOTIFY_ERROR);
                             }
                             done = true;
                         }
                     }
-                    catch (Exception ex3)
+                    catch (Exception ex)
                     {
-                        view.Notify(ex3.Message, Const.NOTIFY_ERROR);
+                        view.Notify(ex.Message, Const.NOTIFY_ERROR);
                         done = true;
                     }
                 }

@@ -35,13 +35,13 @@ namespace daldania.Presenters
         
         public void StartSession(string selectedValue)
         {
-            SortedList<string, string> Argument = new SortedList<string, string>();
+            SortedList<string, string> argument = new SortedList<string, string>();
 
                 // Only the session id is passed here. A fresh start from the menu passes configId,
                 // processId and processName instead.
-                Argument["sessionId"] = selectedValue;
+                argument["sessionId"] = selectedValue;
 
-            ApplicationController.NavigateTo("process", Argument);
+            ApplicationController.NavigateTo("process", argument);
 
         }
         #endregion

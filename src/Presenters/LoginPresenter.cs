@@ -53,13 +53,13 @@ namespace daldania.Presenters
             viewData.Username = Configuration.ApplicationSettings["username"];
 
             //only try to get the password if it's not empty
-            string temp;
-            temp = Configuration.ApplicationSettings["password"];
+            string storedPassword;
+            storedPassword = Configuration.ApplicationSettings["password"];
             // Only a stored value is decrypted. When the setting is empty or missing, Password
             // keeps its default.
-            if (!String.IsNullOrEmpty(temp))
+            if (!String.IsNullOrEmpty(storedPassword))
             {
-                viewData.Password = DPAPI.Decrypt(temp);
+                viewData.Password = DPAPI.Decrypt(storedPassword);
             }
 
             //call the views method for updating it's own controls

@@ -19,7 +19,7 @@ namespace daldania.Presenters
         MenuModel model;
         SwitchSiteView switchSite;
         public string menuId;
-        string error_;
+        string error;
 
         public MenuPresenter(MenuView view, MenuModel model)
         {
@@ -48,12 +48,12 @@ namespace daldania.Presenters
             {
                 if (ApplicationController.Argument.ContainsKey("error"))
                 {
-                    error_= ApplicationController.Argument["error"];
+                    error = ApplicationController.Argument["error"];
                     // Keeps only the text after the first colon, e.g. "E:Bad" gives "Bad". With no
                     // colon, IndexOf returns -1 and the whole text is kept.
-                    error_ = error_.Substring(error_.IndexOf(':') + 1);
+                    error = error.Substring(error.IndexOf(':') + 1);
 
-                    view.Notify(error_, Const.NOTIFY_ERROR);
+                    view.Notify(error, Const.NOTIFY_ERROR);
                     // Removed once shown, so the message does not come back on the next
                     // initialization.
                     ApplicationController.Argument.Remove("error");
@@ -85,13 +85,13 @@ namespace daldania.Presenters
 
         public void StartProcess(int configId, string processId, string processName)
         {
-            SortedList<string, string> Argument = new SortedList<string, string>();
+            SortedList<string, string> argument = new SortedList<string, string>();
 
-                Argument["configId"] = configId.ToString();
-                Argument["processId"] = processId;
-                Argument["processName"] = processName;
+                argument["configId"] = configId.ToString();
+                argument["processId"] = processId;
+                argument["processName"] = processName;
 
-            ApplicationController.NavigateTo("process", Argument);
+            ApplicationController.NavigateTo("process", argument);
         }
 
         public void SwitchSite()
@@ -136,23 +136,23 @@ namespace daldania.Presenters
                 {
                     if (message[i].Length > 0)
                     {
-                        Message Messager = new Message();
-                        Messager.Unpack(message[i]);
+                        Message itemMessage = new Message();
+                        itemMessage.Unpack(message[i]);
                         
-                        SortedList<string, string> Menu = new SortedList<string, string>();
+                        SortedList<string, string> item = new SortedList<string, string>();
 
-                            Menu["grandParentId"] = Messager.FindAttribute("GRAND_PARENT_ID", "");
+                            item["grandParentId"] = itemMessage.FindAttribute("GRAND_PARENT_ID", "");
                             // Missing attributes fall back to defaults: folder "0", hasSubMenu
                             // "FALSE", all others empty.
-                            Menu["folderId"] = Messager.FindAttribute("FOLDER_ID", "0");
-                            Menu["processId"] = Messager.FindAttribute("CAPTURE_PROCESS_ID", "");
-                            Menu["processId"] = Messager.FindAttribute("CAPTURE_PROCESS_ID", "");
-                            Menu["configId"] = Messager.FindAttribute("CAPTURE_CONFIG_ID", "");
-                            Menu["hasSubMenu"] = Messager.FindAttribute("HAS_SUB_MENU", "FALSE");
-                            Menu["label"] = Messager.FindAttribute("MENU_LABEL", "");
+                            item["folderId"] = itemMessage.FindAttribute("FOLDER_ID", "0");
+                            item["processId"] = itemMessage.FindAttribute("CAPTURE_PROCESS_ID", "");
+                            item["processId"] = itemMessage.FindAttribute("CAPTURE_PROCESS_ID", "");
+                            item["configId"] = itemMessage.FindAttribute("CAPTURE_CONFIG_ID", "");
+                            item["hasSubMenu"] = itemMessage.FindAttribute("HAS_SUB_MENU", "FALSE");
+                            item["label"] = itemMessage.FindAttribute("MENU_LABEL", "");
 
 
-                        menu.Add(Menu);
+                        menu.Add(item);
                     }
                 }
 

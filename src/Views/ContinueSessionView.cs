@@ -103,14 +103,14 @@ namespace daldania.Views
                         string line1 = (parkedSessions[i]["createdDate"] + " - " + parkedSessions[i]["status"]);
                         string line2 = (parkedSessions[i]["sessionId"] + ": " + parkedSessions[i]["menuLabel"]);
 
-                        var listViewItem1 = new ListViewItem(line1);
-                        var listViewItem2 = new ListViewItem(line2);
+                        var headerItem = new ListViewItem(line1);
+                        var sessionItem = new ListViewItem(line2);
 
-                        listViewItem2.Tag = parkedSessions[i]["sessionId"];
-                        listViewItem1.ForeColor = Color.Gray;
+                        sessionItem.Tag = parkedSessions[i]["sessionId"];
+                        headerItem.ForeColor = Color.Gray;
 
-                        this.lvParkedSessions.Items.Add(listViewItem1);
-                        this.lvParkedSessions.Items.Add(listViewItem2);
+                        this.lvParkedSessions.Items.Add(headerItem);
+                        this.lvParkedSessions.Items.Add(sessionItem);
                     }
                 }
 
@@ -338,7 +338,7 @@ namespace daldania.Views
             resources.ApplyResources(this, "$this");
             this.Menu = this.mainMenuParkedSessions;
             this.Name = "ContinueSessionView";
-            this.Load += new System.EventHandler(this.ParkedSessionsView_Load);
+            this.Load += new System.EventHandler(this.ContinueSessionView_Load);
             this.panelWrapper.ResumeLayout(false);
             this.ResumeLayout(false);
 
@@ -350,7 +350,7 @@ namespace daldania.Views
         /// <summary>
         /// Handles the view load event and initializes all required resources.
         /// </summary>
-        private void ParkedSessionsView_Load(object sender, EventArgs e)
+        private void ContinueSessionView_Load(object sender, EventArgs e)
         {
             // The presenter is created only once, so repeated Load events reuse it.
             if (this.presenter == null)
