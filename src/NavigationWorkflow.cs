@@ -13,7 +13,7 @@ namespace daldania
         public Form currentView;
         private Form previousView;
         private Form newView;
-        private Form loginView;
+        private Views.LoginView loginView;
 
         public NavigationWorkflow()
         {
@@ -70,7 +70,7 @@ namespace daldania
                 currentView = loginView;
                 loginView.Show();
                 loginView.BringToFront();
-                ((Views.LoginView)loginView).NotifyReset();
+                loginView.NotifyReset();
 
             } else if (newView != null)
             {

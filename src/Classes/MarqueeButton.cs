@@ -167,7 +167,7 @@ namespace daldania.Classes
                 // within one width of 0.
                 if (this.currentPos < 0 && Math.Abs(this.currentPos) >= textRect.Width)
                 {
-                    this.currentPos = (Convert.ToInt32(textRect.Width) + this.currentPos);
+                    this.currentPos = (textRect.Width + this.currentPos);
                     return;
                 }
             }

@@ -66,10 +66,9 @@ namespace daldania.Helpers
                         if (Url.Scheme == Uri.UriSchemeHttp || Url.Scheme == Uri.UriSchemeHttps)
                         {
                             DATACAPTUREMANAGEMENT_ISLANGUAGESUPPORTED_REQUEST Req = new DATACAPTUREMANAGEMENT_ISLANGUAGESUPPORTED_REQUEST();
-                            DATACAPTUREMANAGEMENT_ISLANGUAGESUPPORTED_RESPONSE Res = new DATACAPTUREMANAGEMENT_ISLANGUAGESUPPORTED_RESPONSE();
 
                             Req.LANGUAGECODE = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
-                            Res = WebAccessProvider.Instance.Service.is_language_supported(Req);
+                            DATACAPTUREMANAGEMENT_ISLANGUAGESUPPORTED_RESPONSE Res = WebAccessProvider.Instance.Service.is_language_supported(Req);
 
                             LanguageSupported = bool.Parse(Res.__RESULT);
 
@@ -173,7 +172,6 @@ namespace daldania.Helpers
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(configPath);
-            XmlNodeList elemList = doc.GetElementsByTagName("appSettings");
 
             // The entry must already exist under the element. CreateConfigFile writes every known
             // key for this reason.
@@ -202,7 +200,7 @@ namespace daldania.Helpers
                     // A non-empty password is encrypted with the per-user DPAPI key before it is
                     // stored. An empty one is stored as is.
                     if (!string.IsNullOrEmpty(PW))
-                        PW=DPAPI.Encrypt(DPAPI.KeyType.UserKey, PW, (String)null, (String)null);
+                        PW=DPAPI.Encrypt(DPAPI.KeyType.UserKey, PW, null, null);
 
                     // Each SaveAppSettings call writes the file and reloads it, so a login save
                     // does this twice.

@@ -56,7 +56,7 @@ namespace daldania.Models
                                 UNCOMPLETED_SESSION_ITEM_LIST lst = WebAccessProvider.Instance.Service.get_uncompleted_session_items(param);
                                 // The service may leave out the list or its items when there are
                                 // no sessions.
-                                if (lst != null && !(lst.UNCOMPLETED_SESSION_ITEM == null))
+                                if (lst != null && lst.UNCOMPLETED_SESSION_ITEM != null)
                                 {
                                     foreach (WebService.UNCOMPLETED_SESSION_ITEM_LISTUNCOMPLETED_SESSION_ITEM item in lst.UNCOMPLETED_SESSION_ITEM)
                                     {

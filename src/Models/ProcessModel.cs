@@ -31,7 +31,6 @@ namespace daldania.Models
             {
                 if (!ActivateSession(sessionId)) return null;
                 DATACAPTUREMANAGEMENT_GETDATAITEM_REQUEST request = new DATACAPTUREMANAGEMENT_GETDATAITEM_REQUEST();
-                new DATACAPTUREMANAGEMENT_GETDATAITEM_RESPONSE();
                 request.SESSIONID = sessionId;
                 request.SESSIONIDSpecified = true;
                 DATACAPTUREMANAGEMENT_GETDATAITEM_RESPONSE response = WebAccessProvider.Instance.Service.get_data_item(request);
@@ -49,7 +48,6 @@ namespace daldania.Models
             return (Response)ConsumeWebService(delegate
             {
                 DATACAPTUREMANAGEMENT_GETDATAITEM_REQUEST request = new DATACAPTUREMANAGEMENT_GETDATAITEM_REQUEST();
-                new DATACAPTUREMANAGEMENT_GETDATAITEM_RESPONSE();
                 // StartSession returns 0 when the session could not be created, and its error stays.
                 request.SESSIONID = StartSession(configId, processId, site);
                 if (request.SESSIONID == 0) return null;
@@ -69,13 +67,11 @@ namespace daldania.Models
             object obj = ConsumeWebService(delegate
             {
                 DATACAPTUREMANAGEMENT_GETNEWSESSION_REQUEST request = new DATACAPTUREMANAGEMENT_GETNEWSESSION_REQUEST();
-                DATACAPTUREMANAGEMENT_GETNEWSESSION_RESPONSE response;
                 request.PROCESSID = processId;
                 request.CONFIGID = configId;
                 request.CONFIGIDSpecified = true;
                 request.CONTRACT = site;
-                response = WebAccessProvider.Instance.Service.get_new_session(request);
-                return response;
+                return WebAccessProvider.Instance.Service.get_new_session(request);
             });
             if (obj != null)
             {
@@ -98,7 +94,6 @@ namespace daldania.Models
             return (Response)ConsumeWebService(delegate
             {
                 DATACAPTUREMANAGEMENT_SAVE_REQUEST request = new DATACAPTUREMANAGEMENT_SAVE_REQUEST();
-                new DATACAPTUREMANAGEMENT_SAVE_RESPONSE();
                 request.DATAITEMVALUE = value;
                 request.SESSIONID = sessionId;
                 request.SESSIONIDSpecified = true;
@@ -118,7 +113,6 @@ namespace daldania.Models
             return (Response)ConsumeWebService(delegate
             {
                 DATACAPTUREMANAGEMENT_EXIT_LOOP_REQUEST request = new DATACAPTUREMANAGEMENT_EXIT_LOOP_REQUEST();
-                new DATACAPTUREMANAGEMENT_EXIT_LOOP_RESPONSE();
                 request.SESSIONID = sessionId;
                 request.SESSIONIDSpecified = true;
                 DATACAPTUREMANAGEMENT_EXIT_LOOP_RESPONSE response = WebAccessProvider.Instance.Service.exit___loop(request);
@@ -133,7 +127,6 @@ namespace daldania.Models
             return (Response)ConsumeWebService(delegate
             {
                 DATACAPTUREMANAGEMENT_UNDO_REQUEST request = new DATACAPTUREMANAGEMENT_UNDO_REQUEST();
-                new DATACAPTUREMANAGEMENT_UNDO_RESPONSE();
                 request.SESSIONID = sessionId;
                 request.SESSIONIDSpecified = true;
                 DATACAPTUREMANAGEMENT_UNDO_RESPONSE response = WebAccessProvider.Instance.Service.undo(request);
@@ -284,7 +277,7 @@ namespace daldania.Models
             });
             if (obj != null)
             {
-                view.Notify(global::daldania.Properties.Resources.TEXT_PhotoSaved, Const.NOTIFY_SUCCESS);
+                view.Notify(Resources.TEXT_PhotoSaved, Const.NOTIFY_SUCCESS);
                 return true;
             }
             return false;

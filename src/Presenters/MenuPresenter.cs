@@ -146,7 +146,6 @@ namespace daldania.Presenters
                             // "FALSE", all others empty.
                             item["folderId"] = itemMessage.FindAttribute("FOLDER_ID", "0");
                             item["processId"] = itemMessage.FindAttribute("CAPTURE_PROCESS_ID", "");
-                            item["processId"] = itemMessage.FindAttribute("CAPTURE_PROCESS_ID", "");
                             item["configId"] = itemMessage.FindAttribute("CAPTURE_CONFIG_ID", "");
                             item["hasSubMenu"] = itemMessage.FindAttribute("HAS_SUB_MENU", "FALSE");
                             item["label"] = itemMessage.FindAttribute("MENU_LABEL", "");

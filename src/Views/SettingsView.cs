@@ -69,8 +69,8 @@ namespace daldania.Views
                 {
                     if (control is TextBox)
                     {
-                        string command = (control.Tag).ToString();
-                        string keyValue = (control).Text;
+                        string command = control.Tag.ToString();
+                        string keyValue = control.Text;
                         shortcuts.Add(command, keyValue);
                     }
                 }
