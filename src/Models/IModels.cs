@@ -101,7 +101,7 @@ namespace daldania.Models
         /// </summary>
         bool SaveBlob(int sessionId, int sessionLineNo, byte[] blob);
 
-        void CheckAndRemoveEmptySession(int SessionId);
+        void CheckAndRemoveEmptySession(int sessionId);
         /// <summary>
         /// Writes the process details of the session into the ref arguments.
         /// </summary>
